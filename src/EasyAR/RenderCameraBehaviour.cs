@@ -1,0 +1,11 @@
+/*
+ * Concrete render camera component that inherits all behaviour from its base unchanged.
+ */
+using UnityEngine;
+
+namespace EasyAR
+{
+    public class RenderCameraBehaviour : RenderCameraBaseBehaviour
+    {
+    }
+}

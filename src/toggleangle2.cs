@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class ToggleAngle2 : MonoBehaviour {
+	
+	
+	private bool mShowGUIButton;
+	public Texture2D supericon2;
+	
+	void Start () 
+	{
+		supericon2 = Resources.Load("angle2") as Texture2D;
+	}
+	
+	
+	void Update () 
+	{
+		
+	}
+	
+	void OnGUI()
+	{
+		if (mShowGUIButton)
+		{
+			if (GUI.Button(new Rect(Screen.width*7/8,0,Screen.width/7,Screen.width/7),supericon2))
+				Application.LoadLevel("Vuforia-ImageTarget");
+		}	
+	}
+}
