@@ -1,6 +1,7 @@
 /*
- * At start, sums nine stored attempt counts from PlayerPrefs and picks one of five score textures
- * from the total. OnGUI then shows the chosen image near the screen center.
+ * At start, loads the five score textures that ScoreUpdate also uses, sums nine stored attempt
+ * counts from PlayerPrefs and picks one of them from the total. OnGUI then shows the chosen image
+ * near the screen center.
  */
 using UnityEngine;
  
@@ -17,6 +18,12 @@ public class SceneScoreFinal : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
+		TauxTexture0 = Resources.Load("iprog3") as Texture2D;
+		TauxTexture1 = Resources.Load("iprog5") as Texture2D;
+		TauxTexture2 = Resources.Load("iprog7") as Texture2D;
+		TauxTexture3 = Resources.Load("iprog9") as Texture2D;
+		TauxTexture4 = Resources.Load("iprog11") as Texture2D;
+
 		// Keys that were never saved read as 0, so steps not yet played add nothing to the total.
 		int score1 = PlayerPrefs.GetInt("NombreEssai1");
 		int score2 = PlayerPrefs.GetInt("NombreEssai2");

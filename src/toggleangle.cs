@@ -18,6 +18,7 @@ public class ToggleAngle : MonoBehaviour {
 
 	void OnGUI()
 	{
+		mShowGUIButton = PlayerPrefs.GetString("MarkerStatus") == "1";
 		if (mShowGUIButton)
 		{
 			if (GUI.Button(new Rect(Screen.width*7/8,0,Screen.width/7,Screen.width/7),supericon2))
