@@ -76,7 +76,7 @@ namespace UnityEngine
 
 	public enum ScaleMode { StretchToFill }
 
-	public enum Space { World, Self }
+	public enum Space { Self }
 
 	public enum RuntimePlatform { WindowsPlayer, LinuxPlayer }
 
