@@ -116,7 +116,7 @@ public class Menu3 : MonoBehaviour
 
 			if (Choix2 == true)
 			{
-				GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), loadingTexture, ScaleMode.StretchToFill);
+				GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), loadingTexture2, ScaleMode.StretchToFill);
 			}
 
 		}

@@ -42,9 +42,9 @@ public class MenuTests : JobTest
 	}
 
 	[Theory]
-	[InlineData(600, "HelloARQRCode")]
-	[InlineData(1300, "HelloARQRCode2")]
-	public void SceneChoiceLoadsItsSceneAndWaitsOnlyAfterAChoice(float y, string scene)
+	[InlineData(600, "HelloARQRCode", "wait")]
+	[InlineData(1300, "HelloARQRCode2", "wait2")]
+	public void SceneChoiceLoadsItsSceneAndWaitsOnlyAfterAChoice(float y, string scene, string wait)
 	{
 		Add<Menu3>();
 		Tap(50, 1800);
@@ -55,7 +55,7 @@ public class MenuTests : JobTest
 		Tap(100, y);
 		Assert.Equal(scene, Application.loadedLevelName);
 		Frame();
-		Assert.Equal(new[] { "title0", "title1", "wait" }, Drawn("DrawTexture"));
+		Assert.Equal(new[] { "title0", "title1", wait }, Drawn("DrawTexture"));
 	}
 
 	[Theory]
