@@ -92,8 +92,6 @@ public class ButtonPopup : MonoBehaviour {
 	/// both are counted and copied to NombreEssai1.
 	/// </summary>
 	private void IncNombreEssai(){
-			string CurrentMarker = PlayerPrefs.GetString("CurrentMarker");
-			
 			NombreEssai1 = NombreEssai1 + 1;  
 			PlayerPrefs.SetInt("NombreEssai1", NombreEssai1) ; 
 			
@@ -127,9 +125,6 @@ public class ButtonPopup : MonoBehaviour {
 		int ind7 = PlayerPrefs.GetInt("question7");
 		int ind8 = PlayerPrefs.GetInt("question8");
 		int ind9 = PlayerPrefs.GetInt("question9");
-		int ind10 = PlayerPrefs.GetInt("question10");
-		int ind11 = PlayerPrefs.GetInt("question11");
-		int ind12 = PlayerPrefs.GetInt("question12");
 
 		string CurrentMarker = PlayerPrefs.GetString("CurrentMarker");
 		
