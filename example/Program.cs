@@ -1,5 +1,5 @@
 /*
- * Host that does Unity's part for the project's scripts, so that each job can be tried from the
+ * Host that does Unity's part for the project's scripts, so that each screen can be tried from the
  * command line: it creates the objects and components, runs frames with taps through the stand-in
  * engine and prints what each frame drew. See README.md.
  *

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class MenuTests : JobTest
+public class MenuTests : EngineTest
 {
 	[Fact]
 	public void MainMenuLoadsOpensTheMarkersAndQuitsOnlyOnWindows()

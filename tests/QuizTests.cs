@@ -4,7 +4,7 @@ using EasyAR;
 using UnityEngine;
 using Xunit;
 
-public class QuizTests : JobTest
+public class QuizTests : EngineTest
 {
 	static void ShowMarker(string marker)
 	{

@@ -3,7 +3,7 @@ using EasyAR;
 using UnityEngine;
 using Xunit;
 
-public class SceneTests : JobTest
+public class SceneTests : EngineTest
 {
 	[Theory]
 	[InlineData("fr-FR", true)]

@@ -13,13 +13,13 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public abstract class JobTest : IDisposable
+public abstract class EngineTest : IDisposable
 {
 	readonly TextWriter console = Console.Out;
 	readonly CultureInfo culture = CultureInfo.CurrentUICulture;
 	readonly StringWriter log = new StringWriter();
 
-	protected JobTest()
+	protected EngineTest()
 	{
 		EngineLoop.Reset();
 		Console.SetOut(log);
